@@ -118,7 +118,7 @@ namespace PhotoAndHaiku
                 SQLiteCommand cmd = Program.cnn.CreateCommand();
                 SQLiteTransaction tr = Program.cnn.BeginTransaction();
                 cmd.CommandText = "update PhotoAndHaiku set " + name + " = ? where 連番 = " + key.ToString();
-                cmd.Parameters.Add(new SQLiteParameter(DbType.String, sData ?? ""));
+                cmd.Parameters.Add(new SQLiteParameter(DbType.String, (object)sData ?? ""));
                 cmd.ExecuteNonQuery();
                 tr.Commit();
                 return true;

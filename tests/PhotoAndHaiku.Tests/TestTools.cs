@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,8 +15,8 @@ namespace PhotoAndHaiku.Tests
         public static readonly string DbFolder = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PhotoAndHaiku");
 
-        //　モーダルダイアログに result で答えながら act を実行し、答えた数を返す
-        public static int answer(DialogResult result, Action act)
+        //　モーダルダイアログに既定のボタン（yes）か取り消しのボタンで答えながら act を実行し、答えた数を返す
+        public static int answer(bool yes, Action act)
         {
             int count = 0;
             using (Timer timer = new Timer { Interval = 100 })
@@ -24,7 +25,7 @@ namespace PhotoAndHaiku.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        f.DialogResult = result;
+                        (yes ? f.AcceptButton : f.CancelButton).PerformClick();
                         count++;
                     }
                 };
@@ -34,13 +35,20 @@ namespace PhotoAndHaiku.Tests
             return count;
         }
 
+        //　コントロールの On～ メソッドを呼んでイベントを起こす（行のクリックなど）
+        public static void raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
         //　空のデータベースを作り直し、出たメッセージの数を返す
         public static int new_db()
         {
             Program.cnn?.Close();
             if (Directory.Exists(DbFolder))
                 Directory.Delete(DbFolder, true);
-            return answer(DialogResult.OK, () => new Tools().init_db());
+            return answer(true, () => new Tools().init_db());
         }
     }
 }
