@@ -150,5 +150,15 @@ namespace PhotoAndHaiku
             textHaiku.Text = Tls.select_string(SeqNo, "俳句");
             draw_haiku();
         }
+
+        //　写真のないデータは空欄にする（Mono の DataGridView は DBNull を画像に変換できない）
+        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value == DBNull.Value)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+        }
     }
 }
