@@ -160,5 +160,25 @@ namespace PhotoAndHaiku
                 e.FormattingApplied = true;
             }
         }
+
+        //　一覧表で選んだデータを削除する
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.CurrentRow == null)
+                return;
+            long key = (long)dataGridView1.CurrentRow.Cells[0].Value;
+            if (MessageBox.Show("連番 " + key + " のデータを削除しますか？", Program.name,
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && Tls.delere_rec(key))
+            {
+                buttonNew_Click(sender, e);
+                show_list();
+            }
+        }
+
+        //　一覧表をＨＴＭＬで出力する
+        private void buttonHtml_Click(object sender, EventArgs e)
+        {
+            new SQLiteMyTool.HtmlExport().htmlwrite(Ds);
+        }
     }
 }

@@ -21,8 +21,8 @@ namespace SQLiteMyTool
     {
         string folder = "";
         string sub1 = "\\HtmlExport\\";
-        string sub2 = "\\HtmlExport\\photo1\\";
-        string sub3 = "\\HtmlExport\\photo2\\";
+        string sub2 = "/HtmlExport/photo1/";
+        string sub3 = "/HtmlExport/photo2/";
         string htmlfile = "PhotoAndHaiku.html";
 
         private string htmldata = "";

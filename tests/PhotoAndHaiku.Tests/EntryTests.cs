@@ -37,7 +37,7 @@ namespace PhotoAndHaiku.Tests
             {
                 form.Show();
                 form.openFileDialog1.FileName = photo_file();
-                TestTools.answer(true, form.buttonPhoto.PerformClick);
+                TestTools.answer(form.buttonPhoto.PerformClick, true);
                 Assert.NotNull(form.Photo);
                 form.textHaiku.Text = "古池や";
                 form.textAuthor.Text = "芭蕉";

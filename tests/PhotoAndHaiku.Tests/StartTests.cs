@@ -18,7 +18,7 @@ namespace PhotoAndHaiku.Tests
             Assert.True(tls.update_blob(7, "サムネール", tls.ImageToByteArray(new Bitmap(40, 30))));
 
             Program.cnn.Close();
-            Assert.Equal(0, TestTools.answer(true, () => new Tools().init_db()));
+            Assert.Equal(0, TestTools.answer(() => new Tools().init_db(), true));
 
             using (Form1 form = new Form1())
             {

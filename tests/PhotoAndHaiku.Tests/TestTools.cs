@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,24 +16,24 @@ namespace PhotoAndHaiku.Tests
         public static readonly string DbFolder = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PhotoAndHaiku");
 
-        //　モーダルダイアログに既定のボタン（yes）か取り消しのボタンで答えながら act を実行し、答えた数を返す
-        public static int answer(bool yes, Action act)
+        //　act を実行しながら、出たモーダルダイアログに順に既定のボタン（true）か取り消しのボタン（false）で答え、答えた数を返す
+        public static int answer(Action act, params bool[] yes)
         {
-            int count = 0;
+            List<Form> answered = new List<Form>();
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !answered.Contains(f)).ToList())
                     {
-                        (yes ? f.AcceptButton : f.CancelButton).PerformClick();
-                        count++;
+                        answered.Add(f);
+                        (yes[Math.Min(answered.Count, yes.Length) - 1] ? f.AcceptButton : f.CancelButton).PerformClick();
                     }
                 };
                 timer.Start();
                 act();
             }
-            return count;
+            return answered.Count;
         }
 
         //　コントロールの On～ メソッドを呼んでイベントを起こす（行のクリックなど）
@@ -48,7 +49,7 @@ namespace PhotoAndHaiku.Tests
             Program.cnn?.Close();
             if (Directory.Exists(DbFolder))
                 Directory.Delete(DbFolder, true);
-            return answer(true, () => new Tools().init_db());
+            return answer(() => new Tools().init_db(), true);
         }
     }
 }
