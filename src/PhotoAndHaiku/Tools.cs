@@ -77,10 +77,12 @@ namespace PhotoAndHaiku
             try
             {
                 SQLiteCommand cmd = Program.cnn.CreateCommand();
-                SQLiteTransaction tr = Program.cnn.BeginTransaction();
-                cmd.CommandText = "INSERT INTO PhotoAndHaiku (連番) VALUES(" + key.ToString() + ")";
-                cmd.ExecuteNonQuery();
-                tr.Commit();
+                using (SQLiteTransaction tr = Program.cnn.BeginTransaction())
+                {
+                    cmd.CommandText = "INSERT INTO PhotoAndHaiku (連番) VALUES(" + key.ToString() + ")";
+                    cmd.ExecuteNonQuery();
+                    tr.Commit();
+                }
                 return true;
             }
             catch (Exception e)
@@ -96,11 +98,13 @@ namespace PhotoAndHaiku
             try
             {
                 SQLiteCommand cmd = Program.cnn.CreateCommand();
-                SQLiteTransaction tr = Program.cnn.BeginTransaction();
-                cmd.CommandText = "update PhotoAndHaiku set " + name + " = ? where 連番 = " + key.ToString();
-                cmd.Parameters.Add(new SQLiteParameter(DbType.Binary, bData));
-                cmd.ExecuteNonQuery();
-                tr.Commit();
+                using (SQLiteTransaction tr = Program.cnn.BeginTransaction())
+                {
+                    cmd.CommandText = "update PhotoAndHaiku set " + name + " = ? where 連番 = " + key.ToString();
+                    cmd.Parameters.Add(new SQLiteParameter(DbType.Binary, bData));
+                    cmd.ExecuteNonQuery();
+                    tr.Commit();
+                }
                 return true;
             }
             catch (Exception e)
@@ -116,11 +120,13 @@ namespace PhotoAndHaiku
             try
             {
                 SQLiteCommand cmd = Program.cnn.CreateCommand();
-                SQLiteTransaction tr = Program.cnn.BeginTransaction();
-                cmd.CommandText = "update PhotoAndHaiku set " + name + " = ? where 連番 = " + key.ToString();
-                cmd.Parameters.Add(new SQLiteParameter(DbType.String, (object)sData ?? ""));
-                cmd.ExecuteNonQuery();
-                tr.Commit();
+                using (SQLiteTransaction tr = Program.cnn.BeginTransaction())
+                {
+                    cmd.CommandText = "update PhotoAndHaiku set " + name + " = ? where 連番 = " + key.ToString();
+                    cmd.Parameters.Add(new SQLiteParameter(DbType.String, (object)sData ?? ""));
+                    cmd.ExecuteNonQuery();
+                    tr.Commit();
+                }
                 return true;
             }
             catch (Exception e)
@@ -136,11 +142,13 @@ namespace PhotoAndHaiku
             try
             {
                 SQLiteCommand cmd = Program.cnn.CreateCommand();
-                SQLiteTransaction tr = Program.cnn.BeginTransaction();
-                cmd.CommandText = "update PhotoAndHaiku set " + name + " = " + iData.ToString()
-                    + " where 連番 = " + key.ToString();
-                cmd.ExecuteNonQuery();
-                tr.Commit();
+                using (SQLiteTransaction tr = Program.cnn.BeginTransaction())
+                {
+                    cmd.CommandText = "update PhotoAndHaiku set " + name + " = " + iData.ToString()
+                        + " where 連番 = " + key.ToString();
+                    cmd.ExecuteNonQuery();
+                    tr.Commit();
+                }
                 return true;
             }
             catch (Exception e)
@@ -156,10 +164,12 @@ namespace PhotoAndHaiku
             try
             {
                 SQLiteCommand cmd = Program.cnn.CreateCommand();
-                SQLiteTransaction tr = Program.cnn.BeginTransaction();
-                cmd.CommandText = "delete from PhotoAndHaiku where 連番 = " + key.ToString();
-                cmd.ExecuteNonQuery();
-                tr.Commit();
+                using (SQLiteTransaction tr = Program.cnn.BeginTransaction())
+                {
+                    cmd.CommandText = "delete from PhotoAndHaiku where 連番 = " + key.ToString();
+                    cmd.ExecuteNonQuery();
+                    tr.Commit();
+                }
                 return true;
             }
             catch (Exception e)

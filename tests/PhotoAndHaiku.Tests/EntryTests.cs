@@ -107,6 +107,19 @@ namespace PhotoAndHaiku.Tests
         }
 
         [Fact]
+        public void a_failed_write_does_not_hold_back_later_saves()
+        {
+            TestTools.new_db();
+            Tools tls = new Tools();
+            tls.insert_data(1);
+            Assert.Equal(1, TestTools.answer(() => Assert.False(tls.insert_data(1)), true));
+            tls.update_string(1, "俳句", "古池や");
+            Program.cnn.Close();
+            new Tools().init_db();
+            Assert.Equal("古池や", tls.select_string(1, "俳句"));
+        }
+
+        [Fact]
         public void get_seqno_starts_at_1_and_follows_the_largest()
         {
             TestTools.new_db();
