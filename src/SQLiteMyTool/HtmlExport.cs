@@ -105,6 +105,7 @@ namespace SQLiteMyTool
                         {
                             orgImage1.Save(strFile1, System.Drawing.Imaging.ImageFormat.Jpeg);
                             photostr1 = Get_Base64ImageTag(orgImage1, 0, 30, "photo1/" + htmlSeqNo + ".jpg");
+                            orgImage1.Dispose();
                         }
 
                         Image orgImage2 = Tls.ByteArrayToImage(Tls.select_blob(htmlSeqNo, "取り込み写真"));
@@ -112,6 +113,7 @@ namespace SQLiteMyTool
                         {
                             orgImage2.Save(strFile2, System.Drawing.Imaging.ImageFormat.Jpeg);
                             photostr2 = Get_Base64ImageTag(orgImage2, 0, 30, "photo2/" + htmlSeqNo + ".jpg");
+                            orgImage2.Dispose();
                         }
                     }
                     catch
@@ -217,9 +219,11 @@ namespace SQLiteMyTool
         {
             try
             {
-                Image orgImage = Image.FromFile(imgfile);
-                string memo = Path.GetFileName(imgfile);
-                return Get_Base64ImageTag(orgImage, w, h, memo);
+                using (Image orgImage = Image.FromFile(imgfile))
+                {
+                    string memo = Path.GetFileName(imgfile);
+                    return Get_Base64ImageTag(orgImage, w, h, memo);
+                }
             }
             catch
             {
@@ -256,6 +260,7 @@ namespace SQLiteMyTool
 
                 MemoryStream MS = new MemoryStream();
                 thumbnail1.Save(MS, System.Drawing.Imaging.ImageFormat.Jpeg);
+                thumbnail1.Dispose();
 
 
                 byte[] CBinary = new byte[MS.Length];
