@@ -168,7 +168,7 @@ namespace PhotoAndHaiku
                 return;
             long key = (long)dataGridView1.CurrentRow.Cells[0].Value;
             if (MessageBox.Show("連番 " + key + " のデータを削除しますか？", Program.name,
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && Tls.delere_rec(key))
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && Tls.delete_rec(key))
             {
                 buttonNew_Click(sender, e);
                 show_list();

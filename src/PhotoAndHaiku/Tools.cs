@@ -159,7 +159,7 @@ namespace PhotoAndHaiku
         }
 
         //　ＩＧを削除する
-        public bool delere_rec(long key)
+        public bool delete_rec(long key)
         {
             try
             {
