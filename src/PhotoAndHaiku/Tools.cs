@@ -251,7 +251,7 @@ namespace PhotoAndHaiku
             return 0;
         }
 
-        //７　ＳＱＬから文字列を取得する
+        //　ＳＱＬから文字列を取得する
         public string select_string(Int64 key, string name)
         {
             try
@@ -303,8 +303,7 @@ namespace PhotoAndHaiku
             try
             {
                 ImageConverter imgconv = new ImageConverter();
-                Image img = (Image)imgconv.ConvertFrom(b);
-                return img;
+                return (Image)imgconv.ConvertFrom(b);
             }
             catch
             {
@@ -316,8 +315,7 @@ namespace PhotoAndHaiku
         public Byte[] ImageToByteArray(Image img)
         {
             ImageConverter converter = new ImageConverter();
-            Byte[] ret = (Byte[])converter.ConvertTo(img, typeof(Byte[]));
-            return ret;
+            return (Byte[])converter.ConvertTo(img, typeof(Byte[]));
         }
 
         //  サムネイル画像の作成
@@ -351,17 +349,17 @@ namespace PhotoAndHaiku
         //
         public byte[] Font_Serialize(Font _Font)
         {
-            BinaryFormatter FCT_bf = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             try
             {
                 //シリアル化
                 MemoryStream memoryStream = new MemoryStream();
-                FCT_bf.Serialize(memoryStream, _Font);
+                formatter.Serialize(memoryStream, _Font);
                 //MemoryStreamのシーク位置を先頭に戻す
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 //MemoryStreamの内容をバイト配列に書き込む
                 byte[] bytes = new byte[memoryStream.Length];
-                int size = memoryStream.Read(bytes, 0, (int)memoryStream.Length);
+                memoryStream.Read(bytes, 0, (int)memoryStream.Length);
                 memoryStream.Close();
                 return bytes;
             }
@@ -384,14 +382,14 @@ namespace PhotoAndHaiku
             {
                 //入力用のストリームを開く
                 System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-                BinaryFormatter FCT_bf = new BinaryFormatter();
-                FCT_bf.Binder = new DrawingTypeBinder();
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new DrawingTypeBinder();
                 //バイト配列をストリームに書き込む
                 memoryStream.Write(_bytes, 0, _bytes.Length);
                 //ストリームの先頭にシークする
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 //デシリアライズ
-                Font newFont = (Font)FCT_bf.Deserialize(memoryStream);
+                Font newFont = (Font)formatter.Deserialize(memoryStream);
                 memoryStream.Close();
                 return newFont;
             }
@@ -412,17 +410,17 @@ namespace PhotoAndHaiku
         //
         public byte[] Color_Serialize(Color _Color)
         {
-            BinaryFormatter FCT_bf = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             try
             {
                 //シリアル化
                 MemoryStream memoryStream = new MemoryStream();
-                FCT_bf.Serialize(memoryStream, _Color);
+                formatter.Serialize(memoryStream, _Color);
                 //MemoryStreamのシーク位置を先頭に戻す
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 //MemoryStreamの内容をバイト配列に書き込む
                 byte[] bytes = new byte[memoryStream.Length];
-                int size = memoryStream.Read(bytes, 0, (int)memoryStream.Length);
+                memoryStream.Read(bytes, 0, (int)memoryStream.Length);
                 memoryStream.Close();
                 return bytes;
             }
@@ -445,16 +443,16 @@ namespace PhotoAndHaiku
             {
                 //入力用のストリームを開く
                 System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-                BinaryFormatter FCT_bf = new BinaryFormatter();
-                FCT_bf.Binder = new DrawingTypeBinder();
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new DrawingTypeBinder();
                 //バイト配列をストリームに書き込む
                 memoryStream.Write(_bytes, 0, _bytes.Length);
                 //ストリームの先頭にシークする
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 //デシリアライズ
-                Color newFont = (Color)FCT_bf.Deserialize(memoryStream);
+                Color newColor = (Color)formatter.Deserialize(memoryStream);
                 memoryStream.Close();
-                return newFont;
+                return newColor;
             }
             catch (System.Runtime.Serialization.SerializationException exs)
             {
