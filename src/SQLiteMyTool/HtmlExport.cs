@@ -20,9 +20,9 @@ namespace SQLiteMyTool
     internal class HtmlExport
     {
         string folder = "";
-        string sub1 = "\\HtmlExport\\";
-        string sub2 = "/HtmlExport/photo1/";
-        string sub3 = "/HtmlExport/photo2/";
+        string subHtml = "\\HtmlExport\\";
+        string subPhoto1 = "/HtmlExport/photo1/";
+        string subPhoto2 = "/HtmlExport/photo2/";
         string htmlfile = "PhotoAndHaiku.html";
 
         private string htmldata = "";
@@ -56,13 +56,13 @@ namespace SQLiteMyTool
 
 
                 //　目的のフォルダー取得
-                if (System.IO.Directory.Exists(folder + sub2) == false)
+                if (System.IO.Directory.Exists(folder + subPhoto1) == false)
                 {
-                    System.IO.Directory.CreateDirectory(folder + sub2);
+                    System.IO.Directory.CreateDirectory(folder + subPhoto1);
                 }
-                if (System.IO.Directory.Exists(folder + sub3) == false)
+                if (System.IO.Directory.Exists(folder + subPhoto2) == false)
                 {
-                    System.IO.Directory.CreateDirectory(folder + sub3);
+                    System.IO.Directory.CreateDirectory(folder + subPhoto2);
                 }
 
 
@@ -92,8 +92,8 @@ namespace SQLiteMyTool
 
                 for (int i = 0; i < Ds.Tables[0].Rows.Count; i++)
                 {
-                    string strFile1 = folder + sub2 + Ds.Tables[0].Rows[i][0].ToString() + ".jpg";
-                    string strFile2 = folder + sub3 + Ds.Tables[0].Rows[i][0].ToString() + ".jpg";
+                    string strFile1 = folder + subPhoto1 + Ds.Tables[0].Rows[i][0].ToString() + ".jpg";
+                    string strFile2 = folder + subPhoto2 + Ds.Tables[0].Rows[i][0].ToString() + ".jpg";
                     string photostr1 = "";
                     string photostr2 = "";
 
@@ -190,23 +190,23 @@ namespace SQLiteMyTool
                 htmldata += @"</HTML>" + crlf;
 
                 //utf-8
-                StreamWriter sw = new StreamWriter(folder + sub1 + htmlfile, false, System.Text.Encoding.GetEncoding("UTF-8"));
+                StreamWriter sw = new StreamWriter(folder + subHtml + htmlfile, false, System.Text.Encoding.GetEncoding("UTF-8"));
                 sw.Write(htmldata);
                 sw.Close();
 
-                DialogResult ret = MessageBox.Show(folder + sub1 + " に" + crlf + htmlfile + " と画像ファイルを出力しました。" +
+                DialogResult ret = MessageBox.Show(folder + subHtml + " に" + crlf + htmlfile + " と画像ファイルを出力しました。" +
                     crlf + crlf + htmlfile + " を表示しますか？", "HTMLファイル生成",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
                 if (ret == DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start(folder + sub1 + htmlfile);
+                    System.Diagnostics.Process.Start(folder + subHtml + htmlfile);
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                MessageBox.Show("エラー" + crlf + ex.Message.ToString(),"HTMLファイル生成");
+                MessageBox.Show("エラー" + crlf + ex.Message,"HTMLファイル生成");
                 return false;
             }
         }
@@ -256,11 +256,11 @@ namespace SQLiteMyTool
                 int Resize_Width = (int)(org.Width * md);
                 int Resize_Height = (int)(org.Height * md);
 
-                Image thumbnail1 = CreateThumbnail2(org, Resize_Width, Resize_Height);
+                Image thumbnail = CreateThumbnail2(org, Resize_Width, Resize_Height);
 
                 MemoryStream MS = new MemoryStream();
-                thumbnail1.Save(MS, System.Drawing.Imaging.ImageFormat.Jpeg);
-                thumbnail1.Dispose();
+                thumbnail.Save(MS, System.Drawing.Imaging.ImageFormat.Jpeg);
+                thumbnail.Dispose();
 
 
                 byte[] CBinary = new byte[MS.Length];
@@ -277,7 +277,7 @@ namespace SQLiteMyTool
                 HTML += " width=\"" + Resize_Width.ToString() + "\"";
                 HTML += " height=\"" + Resize_Height.ToString() + "\"";
                 HTML += @" alt=""" + memo + "(サムネール " + Resize_Width.ToString() + "x" + Resize_Height.ToString() + @")"">";
-                HTML += "\r\n";
+                HTML += crlf;
                 return HTML;
             }
             catch
