@@ -125,7 +125,7 @@ namespace PhotoAndHaiku
                 Tls.update_blob(SeqNo, "取り込み写真", Tls.ImageToByteArray(Photo));
                 Tls.update_blob(SeqNo, "俳句写真", Tls.ImageToByteArray(img));
                 Tls.update_blob(SeqNo, "サムネール",
-                    Tls.ImageToByteArray(Tls.CreateThumbnail2(img, img.Width * 60 / img.Height, 60)));
+                    Tls.ImageToByteArray(Tls.CreateThumbnail(img, img.Width * 60 / img.Height, 60)));
             }
             Tls.update_int(SeqNo, "X", PosX);
             Tls.update_int(SeqNo, "Y", PosY);

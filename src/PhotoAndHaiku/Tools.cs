@@ -319,7 +319,7 @@ namespace PhotoAndHaiku
         }
 
         //  サムネイル画像の作成
-        public Image CreateThumbnail2(Image orig, int w, int h)
+        public Image CreateThumbnail(Image orig, int w, int h)
         {
             try
             {

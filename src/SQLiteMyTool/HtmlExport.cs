@@ -256,7 +256,7 @@ namespace SQLiteMyTool
                 int Resize_Width = (int)(org.Width * md);
                 int Resize_Height = (int)(org.Height * md);
 
-                Image thumbnail = CreateThumbnail2(org, Resize_Width, Resize_Height);
+                Image thumbnail = CreateThumbnail(org, Resize_Width, Resize_Height);
 
                 MemoryStream MS = new MemoryStream();
                 thumbnail.Save(MS, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -287,7 +287,7 @@ namespace SQLiteMyTool
         }
 
         //　画像をリサイズして新しいImageオブジェクトを取得する
-        private static Image CreateThumbnail2(Image orig, int w, int h)
+        private static Image CreateThumbnail(Image orig, int w, int h)
         {
             try
             {
